@@ -145,7 +145,7 @@ namespace OffshoreReg
 
         public static IList<IDictionary<string, object>> castDictionaryList(object obj)
         {
-            return (IList<IDictionary<string, object>>)cast(typeof(List<Dictionary<string, object>>), obj);
+            return (IList<IDictionary<string, object>>)cast(typeof(List<IDictionary<string, object>>), obj);
         }
 
         public static object cast2(Type resultType, object obj)

@@ -8,7 +8,7 @@ namespace OffshoreReg.Tests
     public class Fake : DispatchProxy
     {
         public List<string> Calls = new List<string>();
-        public Func<MethodInfo, object[], object> Answer = (m, args) => null;
+        public Func<MethodInfo, object[], object> Answer;
 
         public static T Create<T>(Func<MethodInfo, object[], object> answer, out Fake fake)
         {

@@ -24,16 +24,17 @@ namespace OffshoreReg
         public static ObjectRegistry Instance { get { return _instance; } }
         public int addHandleForObject(object obj)
         {
+            int handle;
             if (obj != null)
             {
-                _objectForHandle[++_lastHandle] = obj;
+                _objectForHandle[handle = System.Threading.Interlocked.Increment(ref _lastHandle)] = obj;
             }
             else
             {
                 throw new ArgumentNullException("obj", "ObjectRegistry::addHandleForObject(null)");
             }
 
-            return _lastHandle;
+            return handle;
         }
 
         public void addNamedObject(object obj, string name)

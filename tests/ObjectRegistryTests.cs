@@ -23,6 +23,25 @@ namespace OffshoreReg.Tests
             Assert.Null(registry.objectForHandle(ha));
             Assert.Same(b, registry.objectForHandle(hb));
             Assert.Throws<ArgumentNullException>(() => registry.addHandleForObject(null));
+
+            // two threads registering at once: each object keeps the handle it was given
+            var objects = new object[200000];
+            var handles = new int[objects.Length];
+            var threads = new System.Threading.Thread[2];
+            for (int t = 0; t < threads.Length; t++)
+            {
+                int first = t;
+                threads[t] = new System.Threading.Thread(() =>
+                {
+                    for (int i = first; i < objects.Length; i += threads.Length)
+                        handles[i] = registry.addHandleForObject(objects[i] = new object());
+                });
+                threads[t].Start();
+            }
+            foreach (var thread in threads)
+                thread.Join();
+            for (int i = 0; i < objects.Length; i++)
+                Assert.Same(objects[i], registry.objectForHandle(handles[i]));
         }
 
         [Fact]

@@ -18,7 +18,7 @@ namespace OffshoreReg
     public sealed class ObjectRegistry
     {
         private ConcurrentDictionary<int, object> _objectForHandle = new ConcurrentDictionary<int, object>();
-        private ConcurrentDictionary<string, object> _objectForString = new ConcurrentDictionary<string, object>();
+        private ConcurrentDictionary<string, object> _objectForName = new ConcurrentDictionary<string, object>();
         private int _lastHandle = 0;
         private static ObjectRegistry _instance = new ObjectRegistry();
         public static ObjectRegistry Instance { get { return _instance; } }
@@ -39,7 +39,7 @@ namespace OffshoreReg
 
         public void addNamedObject(object obj, string name)
         {
-            _objectForString[name] = obj;
+            _objectForName[name] = obj;
         }
 
         public object objectForHandle(int handle)
@@ -53,9 +53,9 @@ namespace OffshoreReg
 
         public object objectForName(string name)
         {
-            if (name != null && _objectForString.ContainsKey(name))
+            if (name != null && _objectForName.ContainsKey(name))
             {
-                return _objectForString[name];
+                return _objectForName[name];
             }
 
             throw new Exception("Object not registered: '" + name + "'");
@@ -77,12 +77,12 @@ namespace OffshoreReg
 
         public void removeNamedObject(string name)
         {
-            if (name != null && _objectForString.ContainsKey(name))
+            if (name != null && _objectForName.ContainsKey(name))
             {
                 for (int i = 10; i > 0; i--)
                 {
                     object obj;
-                    if (_objectForString.TryRemove(name, out obj))
+                    if (_objectForName.TryRemove(name, out obj))
                         break;
                     Task.Delay(1);
                 }

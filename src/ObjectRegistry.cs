@@ -264,7 +264,7 @@ namespace OffshoreReg
 
         public string[] enumerateFiles(string path)
         {
-            List<string> array = new List<string>();
+            List<string> fileNames = new List<string>();
             if (System.IO.Directory.Exists(path))
             {
                 System.IO.FileAttributes attr = System.IO.File.GetAttributes(path);
@@ -272,11 +272,11 @@ namespace OffshoreReg
                 {
                     foreach (string file in System.IO.Directory.EnumerateFiles(path))
                     {
-                        array.Add(System.IO.Path.GetFileName(file));
+                        fileNames.Add(System.IO.Path.GetFileName(file));
                     }
                 }
             }
-            return array.ToArray();
+            return fileNames.ToArray();
         }
 
         public string generateUUID()

@@ -99,14 +99,12 @@ namespace OffshoreReg
 
         public IObjectWrapper[] getObjectWrappers(string key)
         {
-            var original = has(key) ? _dictionary[key] : null;
-            var objs = has(key) ? ObjectRegistry.castObjects(original) : new object[]{};
+            var objs = has(key) ? ObjectRegistry.castObjects(_dictionary[key]) : new object[]{};
             var ws = new IObjectWrapper[objs.Length];
 
             for (int i = 0; i < objs.Length; i++)
             {
-                var obj = ObjectRegistry.castDictionary(objs[i]);
-                ws[i] = new ObjectWrapper(obj);
+                ws[i] = new ObjectWrapper(ObjectRegistry.castDictionary(objs[i]));
             }
 
             return ws;
